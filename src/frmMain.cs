@@ -451,7 +451,7 @@ namespace WYG2GMA_Converter
                 .Select(e => new { cid = e.csv.Field<string>(csvMapping.ChannelID), fid = e.csv.Field<string>(csvMapping.FixtureID), patch = e.csv.Field<string>(csvMapping.Patch) });
 
             line = 0;
-            xmlText = xmlText + "<Macro index=\"2\" name=\"WYG2GMA patch fixtures\">";
+            xmlText = xmlText + "<Macro index=\"1\" name=\"WYG2GMA patch fixtures\">";
             xmlText = xmlText + string.Format("<Macroline index=\"{0}\" delay=\"0.01\"><text>Menu On \"CommandlineResponse\"</text></Macroline>", line);line++;
             foreach (var pr in _dtFixtures)
             {
@@ -615,7 +615,7 @@ namespace WYG2GMA_Converter
                 // name.
                 xmlText = xmlText + string.Format("<FixtureType name=\"{0}\"><No>{0}</No></FixtureType>", type);
                 xmlText = xmlText + string.Format("<SubFixture index=\"0\" react_to_grandmaster=\"true\" color=\"ffffff\">");
-                xmlText = xmlText + string.Format("<Patch><Address>{0}\">{0}</Address></Patch>", 0);
+                xmlText = xmlText + string.Format("<Patch><Address>{0}</Address></Patch>", 0);
                 xmlText = xmlText + string.Format("<AbsolutePosition><Location x=\"{0}\" y=\"{1}\" z=\"{2}\" /><Rotation x=\"{3}\" y=\"{4}\" z=\"{5}\" /><Scaling x=\"1\" y=\"1\" z=\"1\" /></AbsolutePosition>", xmlEscape(x), xmlEscape(y), xmlEscape(z), xmlEscape(rx), xmlEscape(ry), xmlEscape(rz));
                 xmlText = xmlText + string.Format("</SubFixture>");
                 xmlText = xmlText + string.Format("</Fixture>");
