@@ -37,6 +37,21 @@ namespace WYG2GMA_Converter.Tests
             Settings.Default.Reset();
         }
 
+        /// <summary>Where the settings are stored for the user (here the tests' own file).</summary>
+        private static IEnumerable<string> SettingsFiles()
+        {
+            string root = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            return !Directory.Exists(root) ? new string[0] : Directory.GetFiles(root, "user.config", SearchOption.AllDirectories)
+                .Where(f => f.Contains(Path.DirectorySeparatorChar + typeof(JobTests).Assembly.GetName().Name + "_"));
+        }
+
+        /// <summary>The settings as the next start of the program reads them.</summary>
+        private static string[] Stored(params string[] names)
+        {
+            XDocument stored = XDocument.Load(SettingsFiles().Single());
+            return names.Select(name => stored.Descendants("setting").Single(s => (string)s.Attribute("name") == name).Element("value").Value).ToArray();
+        }
+
         private static string[] Grid(frmMain main)
         {
             DataSet ds = Ui.Get<DataSet>(main, "dsMain");
@@ -71,34 +86,17 @@ namespace WYG2GMA_Converter.Tests
         [Fact]
         public void StartShowsVersionAndTheDisclaimerOncePerVersion()
         {
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9"); // no update server
-            TextWriter stdout = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            string status = null;
-            Func<Form, bool> closeMain = form =>
-            {
-                if (!(form is frmMain) || Application.OpenForms.Count > 1)
-                    return false;
-                status = Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelVersion").Text;
-                form.Close();
-                return true;
-            };
-            Type program = typeof(frmMain).Assembly.GetType("WYG2GMA_Converter.Program");
-            try
-            {
-                List<string> first = Ui.Run(() => Ui.Call(program, "Main"), closeMain);
-                List<string> second = Ui.Run(() => Ui.Call(program, "Main"), closeMain);
+            foreach (string file in SettingsFiles())
+                File.Delete(file); // a new user
 
-                Assert.Equal("Version " + version, status);
-                Assert.Contains("THE SOFTWARE IS PROVIDED \"AS IS\"", Assert.Single(first));
-                Assert.Empty(second);
-                Assert.Contains("Analytics: AppLaunch", output.ToString());
-            }
-            finally
-            {
-                Console.SetOut(stdout);
-            }
+            string[] first = ProgramStart.Run();
+            string[] second = ProgramStart.Run();
+
+            Assert.Equal("Version " + version, first[0]);
+            Assert.Contains("Analytics: AppLaunch", first[1]);
+            Assert.Contains("THE SOFTWARE IS PROVIDED \"AS IS\"", Assert.Single(first.Skip(2)));
+            Assert.Empty(second.Skip(2));
+            Assert.Equal(new[] { version, "Channel", "Dimmer" }, Stored("appVersion", "mapChannelID", "singleChannelLayerName"));
         }
 
         [Fact]
@@ -177,13 +175,11 @@ namespace WYG2GMA_Converter.Tests
                 Ui.Get<Button>(form, "btnApply").PerformClick();
                 return true;
             });
-            Settings.Default.Reload();
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "MAC Aura|2|-|11..12|1|MAC Aura", "PAR 64|3|0..22|-|1|PAR 64" }, Grid(main));
             Assert.Equal(new[] { "11", "12", "", "", "" }, Ui.Get<DataSet>(main, "dsMain").Tables["CSV"].AsEnumerable().Select(r => r.Field<string>("Unit")));
-            Assert.Equal(new object[] { "Dimmer", "Unit", 0, (byte)1, false, false },
-                new object[] { Settings.Default.mapChannelID, Settings.Default.mapFixtureID, Settings.Default.defaultSorting, Settings.Default.defaultFixtureType, Settings.Default.singleChannelLayerEnabled, Settings.Default.ignoreWithoutID });
+            Assert.Equal(new[] { "Dimmer", "Unit", "0", "1", "False", "False" }, Stored("mapChannelID", "mapFixtureID", "defaultSorting", "defaultFixtureType", "singleChannelLayerEnabled", "ignoreWithoutID"));
         }
 
         [Fact]
@@ -251,7 +247,7 @@ namespace WYG2GMA_Converter.Tests
             Assert.Equal(new[] { "WYG2GMA-LAYER-1.xml", "WYG2GMA-LAYER-2.xml" }, Directory.GetFiles(Path.Combine(drive, "gma2", "fixture_layers")).Select(Path.GetFileName).OrderBy(f => f));
             Assert.DoesNotContain("SelectDrive (", File.ReadAllText(Path.Combine(drive, "gma2", "macros", "WYG2GMA.xml")));
             Assert.Equal(new[] { "command: Login \"administrator\" \"admin\"", "command: Menu On \"commandlineresponse\" ; SelectDrive 1", "command: SelectDrive 1", "command: Import \"WYG2GMA.xml\" At Macro 21" }, commands);
-            Assert.Equal(new object[] { "127.0.0.1", 1, "21" }, new object[] { Settings.Default.mainConsoleIp, Settings.Default.mainConsoleMode, Settings.Default.mainConsoleMacro });
+            Assert.Equal(new[] { "127.0.0.1", "1", "21" }, Stored("mainConsoleIp", "mainConsoleMode", "mainConsoleMacro"));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -79,6 +80,45 @@ namespace WYG2GMA_Converter.Tests
             Set(main, "fileCSV", Temp.File(csv));
             messages = Run(main.LoadData);
             return main;
+        }
+    }
+
+    /// <summary>
+    /// One start of the program, in an application domain of its own as in a process of its own:
+    /// its settings are read anew. No update server answers.
+    /// </summary>
+    internal sealed class ProgramStart : MarshalByRefObject
+    {
+        /// <summary>The status bar's version, what the program printed, then each message box.</summary>
+        public static string[] Run()
+        {
+            AppDomain domain = AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var start = (ProgramStart)domain.CreateInstanceAndUnwrap(typeof(ProgramStart).Assembly.FullName, typeof(ProgramStart).FullName);
+                return start.Main();
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public string[] Main()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            var output = new StringWriter();
+            Console.SetOut(output);
+            string status = null;
+            List<string> messages = Ui.Run(() => Ui.Call(typeof(frmMain).Assembly.GetType("WYG2GMA_Converter.Program"), "Main"), form =>
+            {
+                if (!(form is frmMain) || Application.OpenForms.Count > 1)
+                    return false;
+                status = Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelVersion").Text;
+                form.Close();
+                return true;
+            });
+            return new[] { status, output.ToString() }.Concat(messages).ToArray();
         }
     }
 
