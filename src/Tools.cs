@@ -24,7 +24,7 @@ namespace RenvaNex
         /// Shows a small modal dialog with the prompt, the input controls below each other, and
         /// OK and Cancel.
         /// </summary>
-        public static DialogResult ShowInputDialog(string prompt, params Control[] inputs)
+        internal static DialogResult ShowInputDialog(string prompt, params Control[] inputs)
         {
             using (Form dialog = new Form())
             {
