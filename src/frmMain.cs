@@ -571,8 +571,8 @@ namespace WYG2GMA_Converter
                 .Join(dsMain.Tables["Settings"].AsEnumerable(), csv => csv.Field<string>(csvMapping.FixtureType), settings => settings.Field<string>("Fixture"), (csv, settings) => new { csv = csv, settings = settings })
                 .Where(e => 
                     (e.settings.Field<string>("_LayerName") == layerName) && 
-                    (e.csv.Field<string>(csvMapping.ChannelID) != "" || e.csv.Field<string>(csvMapping.ChannelID) != "0" ||
-                     e.csv.Field<string>(csvMapping.FixtureID) != "" || e.csv.Field<string>(csvMapping.FixtureID) != "0") &&
+                    ((e.csv.Field<string>(csvMapping.ChannelID) != "" && e.csv.Field<string>(csvMapping.ChannelID) != "0") ||
+                     (e.csv.Field<string>(csvMapping.FixtureID) != "" && e.csv.Field<string>(csvMapping.FixtureID) != "0")) &&
                     (e.settings.Field<bool>("DoImport")))
                  .Select(e => new 
                  { 
@@ -633,8 +633,8 @@ namespace WYG2GMA_Converter
             foreach (var gr in dsMain.Tables["CSV"].AsEnumerable()
                 .Join(dsMain.Tables["Settings"].AsEnumerable(), csv => csv.Field<string>(csvMapping.FixtureType), settings => settings.Field<string>("Fixture"), (csv, settings) => new { csv = csv, settings = settings })
                 .Where(e => e.settings.Field<bool>("DoGroups") && 
-                    ((e.csv.Field<string>(csvMapping.ChannelID) != "" || e.csv.Field<string>(csvMapping.ChannelID) != "0" ||
-                     e.csv.Field<string>(csvMapping.FixtureID) != "" || e.csv.Field<string>(csvMapping.FixtureID) != "0") && 
+                    (((e.csv.Field<string>(csvMapping.ChannelID) != "" && e.csv.Field<string>(csvMapping.ChannelID) != "0") ||
+                     (e.csv.Field<string>(csvMapping.FixtureID) != "" && e.csv.Field<string>(csvMapping.FixtureID) != "0")) && 
                      e.csv.Field<string>(groupby) != ""))
                  .Select(e => new { cid = e.csv.Field<string>(csvMapping.ChannelID), fid = e.csv.Field<string>(csvMapping.FixtureID), groupname = e.csv.Field<string>(groupby) }))
             {

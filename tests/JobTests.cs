@@ -194,10 +194,14 @@ namespace WYG2GMA_Converter.Tests
             XElement movers = XElement.Load(Path.Combine(folder, "gma2", "fixture_layers", "WYG2GMA-LAYER-2.xml"));
             XElement macros = XElement.Load(Path.Combine(folder, "gma2", "macros", "WYG2GMA.xml"));
             XElement[] fixtures = movers.Descendants().Where(e => e.Name.LocalName == "Fixture").ToArray();
+            Settings.Default.ignoreWithoutID = false; // the row without any ID stays in the grid
+            ExportFiles(Ui.Load(Rig, out _), out string withoutIDs);
+            XElement allDimmers = XElement.Load(Path.Combine(withoutIDs, "gma2", "fixture_layers", "WYG2GMA-LAYER-1.xml"));
 
             Assert.Equal("Dimmer", dimmers.Elements().Single().Attribute("name").Value);
             Assert.Equal(new[] { "MAC Aura 1", "MAC Aura 2" }, fixtures.Select(f => f.Attribute("name").Value));
             Assert.Equal(new[] { "0", "0" }, movers.Descendants().Where(e => e.Name.LocalName == "Address").Select(e => e.Value));
+            Assert.Equal(new[] { "101", "102" }, allDimmers.Descendants().Where(e => e.Name.LocalName == "Fixture").Select(f => f.Attribute("channel_id").Value));
             Assert.Equal("1.5", fixtures[1].Descendants().Single(e => e.Name.LocalName == "Location").Attribute("x").Value);
             Assert.Equal(new[] { "0", "1", "2", "3" }, macros.Elements().Select(m => m.Attribute("index").Value));
             Assert.Contains("SelectDrive (Import from drive? Int=1, USB=4)", MacroLines(macros, 0));
