@@ -238,14 +238,14 @@ namespace WYG2GMA_Converter
 
 
                         int cid = 0;
-                        int gwd = 0;
+                        int fid = 0;
                         int.TryParse(r.Field<string>(csvMapping.ChannelID), out cid);
-                        int.TryParse(r.Field<string>(csvMapping.FixtureID), out gwd);
+                        int.TryParse(r.Field<string>(csvMapping.FixtureID), out fid);
                         // Rows with a missing or non-positive ID get int.MaxValue, so they sort
                         // after all numbered rows. The ignore filter also uses this to spot rows
                         // without that ID.
                         r.SetField<int>("sort_c", cid > 0 ? cid : int.MaxValue);
-                        r.SetField<int>("sort_f", gwd > 0 ? gwd : int.MaxValue);
+                        r.SetField<int>("sort_f", fid > 0 ? fid : int.MaxValue);
                     }
                     catch (Exception)
                     {
@@ -479,7 +479,7 @@ namespace WYG2GMA_Converter
             xmlText = xmlText + "</Macro>";
 
             // Macro for move fixtures -------------------
-            var _dtFixtures5 = dsMain.Tables["CSV"].AsEnumerable()
+            var _dtMoveFixtures = dsMain.Tables["CSV"].AsEnumerable()
                 .Join(dsMain.Tables["Settings"].AsEnumerable(), csv => csv.Field<string>(csvMapping.FixtureType), settings => settings.Field<string>("Fixture"), (csv, settings) => new { csv = csv, settings = settings })
                 .Where(e => (e.settings.Field<bool>("DoMove")))
                 .Select(e => new
@@ -499,7 +499,7 @@ namespace WYG2GMA_Converter
             xmlText = xmlText + "<Macro index=\"2\" name=\"WYG2GMA move fixtures\">";
             xmlText = xmlText + string.Format("<Macroline index=\"{0}\" delay=\"0.01\"><text>ClearAll</text></Macroline>", line); line++;
             xmlText = xmlText + string.Format("<Macroline index=\"{0}\" delay=\"0.01\"><text>Menu On \"CommandlineResponse\"</text></Macroline>", line); line++;
-            foreach (var pr in _dtFixtures5)
+            foreach (var pr in _dtMoveFixtures)
             {
                 int cid = 0;
                 int fid = 0;
