@@ -64,7 +64,7 @@ namespace WYG2GMA_Converter
             
             if (ofd.ShowDialog() == DialogResult.OK) // Test result.
             {
-                fileCSV = ofd.FileName.ToString();
+                fileCSV = ofd.FileName;
                 LoadData();
 				
 				// Track User Statistics
