@@ -669,7 +669,7 @@ namespace WYG2GMA_Converter
         private void dgvSettings_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // check "Fixture Type" column as single value
-            if (e.ColumnIndex == 8)
+            if (e.ColumnIndex == FixtureType.Index)
             {
                 decimal d;
                 if (decimal.TryParse(e.FormattedValue.ToString(), out d)) // is decimal
